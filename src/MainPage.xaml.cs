@@ -158,7 +158,7 @@ namespace MyColorSprite
 
         /// <summary>
         /// One brush is shared by both previews. A null Tag means no markup is stored, which
-        /// callForLinear and callForRadial test.
+        /// callForLinear and callForRadial test, and each redraw of a preview sets it back to null.
         /// </summary>
         private void InitializeGradientRectangle() // both of 'Linear' & 'Radial'
         {
@@ -712,7 +712,7 @@ namespace MyColorSprite
         /// <summary>
         /// Shows the markup for the linear preview, and linearShowUp spins the preview each time.
         /// Once LinearGradientRectangle.Tag holds markup, later clicks show that stored text rather
-        /// than the builder.
+        /// than the builder, until the preview is redrawn.
         /// </summary>
         private void callForLinear()
         {
@@ -1357,6 +1357,8 @@ namespace MyColorSprite
             // This finally fills the gradient brush property in the rectangle
             // To implement <gradientbrush>
             LinearGradientRectangle.Fill = lGradBrush;
+            // The markup stored for the earlier preview no longer matches it.
+            LinearGradientRectangle.Tag = null;
 
             // Set even when no stop was read, so a code request after any evaluation finds markup.
             _isXamlCodeReady = true;
@@ -1951,6 +1953,7 @@ namespace MyColorSprite
 
             // This finally fills the gradient brush property in the rectangle
             RadialGradientRectangle.Fill = rGradBrush;
+            RadialGradientRectangle.Tag = null;
 
             _isXamlCodeReady = true;
 
