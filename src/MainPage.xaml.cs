@@ -1901,7 +1901,7 @@ namespace MyColorSprite
                     _xamlCodeBuilder.Append(rGrad.Origin.X.ToString() + ", " + rGrad.Origin.Y.ToString() + "\" ");
                 }
                 _xamlCodeBuilder.Append("Center=\"" + rGrad.Center.X + ", " + rGrad.Center.Y + "\" ");
-                _xamlCodeBuilder.Append("Radius=\"" + rGrad.Radius.X + ", " + rGrad.Radius.Y + "\"> \n");
+                _xamlCodeBuilder.Append("RadiusX=\"" + rGrad.Radius.X + "\" RadiusY=\"" + rGrad.Radius.Y + "\"> \n");
             }
 
             if (_isBySide)

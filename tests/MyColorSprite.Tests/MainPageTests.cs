@@ -67,7 +67,7 @@ namespace MyColorSprite.Tests
 
         private static string Radial(string origin, params string[] stops)
         {
-            return "<RadialGradientBrush GradientOrigin=\"" + origin + "\" Center=\"0.5, 0.5\" Radius=\"0.5, 0.5\"> \n"
+            return "<RadialGradientBrush GradientOrigin=\"" + origin + "\" Center=\"0.5, 0.5\" RadiusX=\"0.5\" RadiusY=\"0.5\"> \n"
                 + string.Concat(stops) + "</RadialGradientBrush>\n";
         }
 
@@ -333,7 +333,7 @@ namespace MyColorSprite.Tests
             Play("select GradChoices 1", "type numOfColor 1", "select GradTypeChoices 1", "slide originSlider 0.12",
                 "select GradTypeChoices 3", "click codeRequest4Rad");
 
-            Assert.StartsWith("<RadialGradientBrush GradientOrigin=\"0.5, 0.5\" Center=\"0.5, 0.5\" Radius=\"0.5, 0.25\">", Text("codeViewer"));
+            Assert.StartsWith("<RadialGradientBrush GradientOrigin=\"0.5, 0.5\" Center=\"0.5, 0.5\" RadiusX=\"0.5\" RadiusY=\"0.25\">", Text("codeViewer"));
             Assert.Equal(new Point(0.5, 0.5), Fill<RadialGradientBrush>("RadialGradientRectangle").GradientOrigin);
         }
 
