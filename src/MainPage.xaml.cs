@@ -141,7 +141,7 @@ namespace MyColorSprite
             byte correctByte = 0x00; // initializing sliders' values to 'Zero'
             byte correctByte4A = 0xFF; // 'A' of ARGB value is 'Totally Opaque'
 
-            sliderA.Value = Convert.ToDouble(0xFF);
+            sliderA.Value = correctByte4A;
 
             // Seeds the four cached hex strings that the slider handlers join into colorLabel.
             ColorExpression colP1 = new ColorExpression(correctByte4A, correctByte, correctByte, correctByte);
@@ -179,7 +179,7 @@ namespace MyColorSprite
             // The "SelectedIndex" always starts with a ZERO.
             GradOption1.Content = "Linear Gradient";
             GradOption2.Content = "Radial Gradient";
-            GradChoices.SelectedIndex = (int)0;
+            GradChoices.SelectedIndex = 0;
         }
 
         private void InitializeColorContainer()
@@ -925,7 +925,7 @@ namespace MyColorSprite
             GradTypeChoices.Items.Add(GradType3);
 
             // For default setting, make it first item selected!!!
-            GradTypeChoices.SelectedIndex = (int)0;
+            GradTypeChoices.SelectedIndex = 0;
         }
 
         // Combo Box item : will replace existing items in the 'GradTypeChoices'
@@ -966,7 +966,7 @@ namespace MyColorSprite
             GradTypeChoices.Items.Add(GradType4);
 
             // For default setting, make it first item selected!!!
-            GradTypeChoices.SelectedIndex = (int)0;
+            GradTypeChoices.SelectedIndex = 0;
         }
 
         // Dynamically creating controls for writing As and Rs, modified and re-ordered version.
@@ -991,7 +991,7 @@ namespace MyColorSprite
             {
                 // To Retain the original locations in the property UI
                 // To initialize "Start Point" & "End Point"
-                EvaluateLinearPoints((int)0); // 0 stands for 'Diagonal'
+                EvaluateLinearPoints(0); // 0 stands for 'Diagonal'
 
                 // To display existing gradient 
                 if (_currentNumOfColors > 0) EvaluateGradient();
@@ -1017,7 +1017,7 @@ namespace MyColorSprite
             {
                 // To Retain the original locations in the property UI
                 // To initialize "Start Point" & "End Point"
-                EvaluateLinearPoints((int)1); // 1 stands for 'Horizontal'
+                EvaluateLinearPoints(1); // 1 stands for 'Horizontal'
 
                 // To display existing gradient 
                 if (_currentNumOfColors > 0) EvaluateGradient();
@@ -1043,7 +1043,7 @@ namespace MyColorSprite
             {
                 // To Retain the original locations in the property UI
                 // To initialize "Start Point" & "End Point"
-                EvaluateLinearPoints((int)2); // 2 stands for 'Vertical'
+                EvaluateLinearPoints(2); // 2 stands for 'Vertical'
 
                 // To display existing gradient 
                 if (_currentNumOfColors > 0) EvaluateGradient();
@@ -1830,7 +1830,7 @@ namespace MyColorSprite
                 SolidColorBrush recBorderBrush = new SolidColorBrush();
                 recBorderBrush.Color = Color.FromArgb(byte.MaxValue, 204, 0, 255);
                 offsetRec.Stroke = recBorderBrush;
-                offsetRec.StrokeThickness = (double)1;
+                offsetRec.StrokeThickness = 1.0;
                 // Starts as a black Color, so the (Color) cast in the fill methods holds before
                 // any colour is picked.
                 offsetRec.Tag = blackBrush.Color;
