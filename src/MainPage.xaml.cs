@@ -342,15 +342,12 @@ namespace MyColorSprite
             double xVal = 0.0;
             double yVal = 0.0;
 
-            Slider sliderY = new Slider();
-            sliderY = (Slider)sender;
+            Slider sliderY = (Slider)sender;
 
-            TextBlock originBlock = new TextBlock();
-            Slider sliderX = new Slider();
-            sliderX = (Slider)this.FindName("startSliderX");
+            Slider sliderX = (Slider)this.FindName("startSliderX");
             xVal = Math.Round(sliderX.Value, 2);
 
-            originBlock = (TextBlock)this.FindName("startTBox");
+            TextBlock originBlock = (TextBlock)this.FindName("startTBox");
             yVal = Math.Round(sliderY.Value, 2);
 
             originBlock.Text = "(" + xVal.ToString() + ", " + yVal.ToString() + ")";
@@ -359,8 +356,7 @@ namespace MyColorSprite
         // ValueChanged
         private void sldOffset_ValueChanged(object sender, RoutedPropertyChangedEventArgs<double> e)
         {
-            Slider offSetSlider = new Slider();
-            offSetSlider = (Slider)sender;
+            Slider offSetSlider = (Slider)sender;
             // AddOffsetContainer names the slider "offsetN" and its text box "offsetTblkN". The
             // first six characters give "offset" and the seventh gives N, so "offset3" maps to
             // "offsetTblk3". Only one digit is read, which matches the single-character stop count
@@ -371,8 +367,7 @@ namespace MyColorSprite
             string blockName = sliderName.Substring(0, 6) + "Tblk" + sliderName.Substring(6, 1);
 
             // To show the exact 'offSetBox.Value'
-            TextBox offsetTextBox = new TextBox();
-            offsetTextBox = (TextBox)this.FindName(blockName);
+            TextBox offsetTextBox = (TextBox)this.FindName(blockName);
             // Rounded to three decimals, so 0.41666 shows as 0.417. Setting the text raises
             // offsetTblk_TextChanged, so the preview is redrawn on every slider move. This text is
             // also what the fill methods parse into the stop offset and copy into the markup.
@@ -504,8 +499,7 @@ namespace MyColorSprite
             double yVal = 0.0;
             double xVal = 0.0;
 
-            Slider opSlider = new Slider();
-            opSlider = sender as Slider;
+            Slider opSlider = sender as Slider;
 
             double temVal = opSlider.Value;
 
@@ -535,9 +529,8 @@ namespace MyColorSprite
             _currentOrigin.X = xVal;
             _currentOrigin.Y = yVal;
 
-            TextBox radOrigin = new TextBox();
 
-            radOrigin = (TextBox)this.FindName("radOrigin");
+            TextBox radOrigin = (TextBox)this.FindName("radOrigin");
             // Writing this text raises originText_TextChanged, which redraws the gradient once a
             // colour count is set.
             radOrigin.Text = _currentOrigin.X + ", " + _currentOrigin.Y;
@@ -556,8 +549,7 @@ namespace MyColorSprite
         // TextChanged
         private void colorStops_TextChanged(object sender, TextChangedEventArgs e)
         {
-            TextBox colStop = new TextBox();
-            colStop = (TextBox)sender;
+            TextBox colStop = (TextBox)sender;
 
             // The offset box is always the last child of the panel. A linear gradient has three
             // rows before it (start, end, count) and a radial one has four (center, origin,
@@ -600,8 +592,7 @@ namespace MyColorSprite
         private void rctStop_MouseLeftButtonDown(object sender, MouseButtonEventArgs e)
         {
             // among 44 color slots :- choosing 10 colors
-            Rectangle stop = new Rectangle();
-            stop = (Rectangle)sender;
+            Rectangle stop = (Rectangle)sender;
 
             SolidColorBrush stopFill = new SolidColorBrush();
 
@@ -641,8 +632,7 @@ namespace MyColorSprite
         private void colorHolder_MouseLeftButtonDown(object sender, MouseButtonEventArgs e)
         {
             byte r, g, b, a;
-            Rectangle childLayout = new Rectangle();
-            childLayout = sender as Rectangle;
+            Rectangle childLayout = sender as Rectangle;
             // Cells are named "color1" to "color44". Dropping the five letters of "color" leaves
             // the 1-based index, so "color12" maps to flag slot 11.
             int num = Convert.ToInt32(childLayout.Name.Substring(5));
@@ -831,9 +821,8 @@ namespace MyColorSprite
                 // First-cut detection rule of putting value into the '_colorCollection'
                 if (_colorCollection[i] == 0x00)
                 {
-                    Rectangle r = new Rectangle();
                     string rctName = "color" + (i + 1).ToString();
-                    r = (Rectangle)this.FindName(rctName);
+                    Rectangle r = (Rectangle)this.FindName(rctName);
                     tClr.Color = (Color)objItem;
                     r.Fill = tClr;
                     // Flag 1 marks the slot as taken. colorHolder_MouseLeftButtonDown sets it back
@@ -1068,11 +1057,10 @@ namespace MyColorSprite
             else
             {
                 // 'activate' the control
-                Slider xS = new Slider();
                 // Setting the slider can raise originSlider_ValueChanged. EvaluateRadialPoints
                 // then runs and, with _isBySide true, replaces _currentOrigin with this type's
                 // preset origin.
-                xS = (Slider)this.FindName("originSlider");
+                Slider xS = (Slider)this.FindName("originSlider");
                 xS.IsEnabled = true;
                 xS.Value = _currentOrigin.X;
 
@@ -1102,9 +1090,8 @@ namespace MyColorSprite
             else
             {
                 // disable the control
-                Slider xS = new Slider();
                 // The other radial types use the preset origin, so the slider is locked.
-                xS = (Slider)this.FindName("originSlider");
+                Slider xS = (Slider)this.FindName("originSlider");
                 xS.IsEnabled = false;
 
                 // To Retain the original locations in the property UI 
@@ -1133,8 +1120,7 @@ namespace MyColorSprite
             else
             {
                 // disable the control 
-                Slider xS = new Slider();
-                xS = (Slider)this.FindName("originSlider");
+                Slider xS = (Slider)this.FindName("originSlider");
                 xS.IsEnabled = false;
 
                 // To Retain the original locations in the property UI 
@@ -1163,8 +1149,7 @@ namespace MyColorSprite
             else
             {
                 // disable the control 
-                Slider xS = new Slider();
-                xS = (Slider)this.FindName("originSlider");
+                Slider xS = (Slider)this.FindName("originSlider");
                 xS.IsEnabled = false;
 
                 // To Retain the original locations in the property UI 
@@ -1189,12 +1174,10 @@ namespace MyColorSprite
 
             // To retain the 'Start Point' & 'End Point' showing
             // Even after changing 'color-stop' property!
-            TextBox tempSp = new TextBox();
-            tempSp = (TextBox)this.FindName("startPoint");
+            TextBox tempSp = (TextBox)this.FindName("startPoint");
             tempSp.Text = strSp;
 
-            TextBox tempEp = new TextBox();
-            tempEp = (TextBox)this.FindName("endPoint");
+            TextBox tempEp = (TextBox)this.FindName("endPoint");
             tempEp.Text = strEp;
         }
 
@@ -1225,16 +1208,13 @@ namespace MyColorSprite
 
             // To retain the 'Origin', 'Center' & 'Radius' showing
             // Even after changing 'color-stop' property!
-            TextBox tempOr = new TextBox();
-            tempOr = (TextBox)this.FindName("radOrigin");
+            TextBox tempOr = (TextBox)this.FindName("radOrigin");
             tempOr.Text = strOr;
 
-            TextBox tempCr = new TextBox();
-            tempCr = (TextBox)this.FindName("radCenter");
+            TextBox tempCr = (TextBox)this.FindName("radCenter");
             tempCr.Text = strCr;
 
-            TextBox tempRr = new TextBox();
-            tempRr = (TextBox)this.FindName("radRadius");
+            TextBox tempRr = (TextBox)this.FindName("radRadius");
             tempRr.Text = strRr;
         }
 
@@ -1320,13 +1300,11 @@ namespace MyColorSprite
                     // Part1 : To get data recognized (copying data as a private variable)
                     // Coz it's immutable datatype for 'Offset' & 'Color'
 
-                    TextBox txtBox = new TextBox();
                     string offSetBlockName = "offsetTblk" + (i + 1).ToString();
-                    txtBox = (TextBox)this.FindName(offSetBlockName);
+                    TextBox txtBox = (TextBox)this.FindName(offSetBlockName);
 
-                    Rectangle recColor = new Rectangle();
                     string recColorName = "offsetRecColorValue" + (i + 1).ToString();
-                    recColor = (Rectangle)this.FindName(recColorName);
+                    Rectangle recColor = (Rectangle)this.FindName(recColorName);
 
                     // Part2 : To store data in appropiate place within a scope
                     stop.Offset = Convert.ToDouble(txtBox.Text.Trim());
@@ -1919,16 +1897,14 @@ namespace MyColorSprite
                     GradientStop stop = new GradientStop();
 
                     // Part1 : To get data recognized 
-                    TextBox txtBox = new TextBox();
                     string offSetBlockName = "offsetTblk" + (i + 1).ToString();
-                    txtBox = (TextBox)this.FindName(offSetBlockName);
+                    TextBox txtBox = (TextBox)this.FindName(offSetBlockName);
                     // Parsed from the read-only box that sldOffset_ValueChanged fills, so the
                     // offset lies within the slider range 0 to 1.
                     stop.Offset = Convert.ToDouble(txtBox.Text.Trim());
 
-                    Rectangle recColor = new Rectangle();
                     string recColorName = "offsetRecColorValue" + (i + 1).ToString();
-                    recColor = (Rectangle)this.FindName(recColorName);
+                    Rectangle recColor = (Rectangle)this.FindName(recColorName);
 
                     // Part2 : To store data in appropiate place within a scope
                     stop.Color = (Color)recColor.Tag;
