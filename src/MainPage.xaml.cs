@@ -1167,10 +1167,10 @@ namespace MyColorSprite
         /// </summary>
         private void EvaluateLinearPoints(int type)
         {
-            LinearOriginPoints newX = new LinearOriginPoints(type);
+            LinearOriginPoints lGrad = new LinearOriginPoints(type);
 
-            string strSp = newX.startPoint.X.ToString() + ", " + newX.startPoint.Y.ToString();
-            string strEp = newX.endPoint.X.ToString() + ", " + newX.endPoint.Y.ToString();
+            string strSp = lGrad.startPoint.X.ToString() + ", " + lGrad.startPoint.Y.ToString();
+            string strEp = lGrad.endPoint.X.ToString() + ", " + lGrad.endPoint.Y.ToString();
 
             // To retain the 'Start Point' & 'End Point' showing
             // Even after changing 'color-stop' property!
@@ -1187,15 +1187,15 @@ namespace MyColorSprite
         /// </summary>
         private void EvaluateRadialPoints(int type)
         {
-            RadialOriginPoints a = new RadialOriginPoints(type);
+            RadialOriginPoints rGrad = new RadialOriginPoints(type);
 
-            string strOr = a.Origin.X.ToString() + ", " + a.Origin.Y.ToString();
-            string strCr = a.Center.X.ToString() + ", " + a.Center.Y.ToString();
-            string strRr = a.Radius.X.ToString() + ", " + a.Radius.Y.ToString();
+            string strOr = rGrad.Origin.X.ToString() + ", " + rGrad.Origin.Y.ToString();
+            string strCr = rGrad.Center.X.ToString() + ", " + rGrad.Center.Y.ToString();
+            string strRr = rGrad.Radius.X.ToString() + ", " + rGrad.Radius.Y.ToString();
 
             // Center and radius always come from the preset for the type.
-            _currentCenter = a.Center; // read-only
-            _currentRadius = a.Radius; // read-only
+            _currentCenter = rGrad.Center; // read-only
+            _currentRadius = rGrad.Radius; // read-only
 
             // Only in by-side mode does the user move the origin, so only there is the working
             // origin reset to the preset. The other types take the origin straight from
@@ -1203,7 +1203,7 @@ namespace MyColorSprite
             if (_isBySide)
             {
                 // Value subject to an indepent change
-                _currentOrigin = a.Origin;
+                _currentOrigin = rGrad.Origin;
             }
 
             // To retain the 'Origin', 'Center' & 'Radius' showing
@@ -1502,19 +1502,19 @@ namespace MyColorSprite
         // To create UI for 'Use A Gradient' section
         private void DisplayRadialProperties(int type)
         {
-            RadialOriginPoints a = new RadialOriginPoints();
+            RadialOriginPoints rGrad = new RadialOriginPoints();
 
-            string strOp = a.Origin.X.ToString() + ", " + a.Origin.Y.ToString();
-            string strCp = a.Center.X.ToString() + ", " + a.Center.Y.ToString();
-            string strRp = a.Radius.X.ToString() + ", " + a.Radius.Y.ToString();
+            string strOp = rGrad.Origin.X.ToString() + ", " + rGrad.Origin.Y.ToString();
+            string strCp = rGrad.Center.X.ToString() + ", " + rGrad.Center.Y.ToString();
+            string strRp = rGrad.Radius.X.ToString() + ", " + rGrad.Radius.Y.ToString();
 
-            _currentCenter = a.Center; // read-only
-            _currentOrigin = a.Origin; // read-only
+            _currentCenter = rGrad.Center; // read-only
+            _currentOrigin = rGrad.Origin; // read-only
 
             // The working origin starts at (0, 0), and the origin slider starts at that X.
             _currentOrigin.X = 0.0;
             _currentOrigin.Y = 0.0;
-            _currentRadius = a.Radius; // read-only
+            _currentRadius = rGrad.Radius; // read-only
 
             SolidColorBrush recBrush = new SolidColorBrush();
             recBrush.Color = Colors.Orange;
