@@ -529,7 +529,6 @@ namespace MyColorSprite
             _currentOrigin.X = xVal;
             _currentOrigin.Y = yVal;
 
-
             TextBox radOrigin = (TextBox)this.FindName("radOrigin");
             // Writing this text raises originText_TextChanged, which redraws the gradient once a
             // colour count is set.
